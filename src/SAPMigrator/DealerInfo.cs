@@ -541,6 +541,8 @@ namespace SAPMigrator
         {
             get
             {
+                if (string.IsNullOrEmpty(this._lastCustomerChangesDate) || this._lastCustomerChangesDate.Trim('0').Length == 0)
+                    return DateTime.MinValue;
                 return new DateTime(Convert.ToInt32(this._lastCustomerChangesDate.Substring(0, 4)), Convert.ToInt32(this._lastCustomerChangesDate.Substring(4, 2)), Convert.ToInt32(this._lastCustomerChangesDate.Substring(6, 2)));
             }
         }

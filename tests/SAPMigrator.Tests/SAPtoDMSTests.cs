@@ -130,7 +130,7 @@ namespace SAPMigrator.Tests
             Assert.Equal("MAT-1", rows[0].GetString("MATNR"));
             Assert.Equal("5", rows[1].GetString("ETMENGE"));
             Assert.Equal(99.5f, rows[0].GetFloat("KWERT"));
-            Assert.Equal("REJ-MAT-2", rows[1].GetString("REJNO1"));
+            Assert.Equal(new[] { "BILL-MAT-2", "REJ-MAT-2", "REJ-MAT-2" }, new[] { rows[1].GetString("VBELN"), rows[1].GetString("REJNO"), rows[1].GetString("REJNO1") });
             Assert.Equal("INV-MAT-1", rows[0].GetString("VBELN6"));
         }
 
@@ -173,7 +173,7 @@ namespace SAPMigrator.Tests
                 for (int i = 0; i < ids.Count; i++)
                 {
                     string kunnr = ids[i].GetString("KUNNR");
-                    AddRow(f.GetTable("DEALERLIST"), "KUNNR", kunnr, "NAME1", "Dealer " + kunnr, "STCD3", "GST-" + kunnr, "ERDAT", "2025011" + (i + 1));
+                    AddRow(f.GetTable("DEALERLIST"), "KUNNR", kunnr, "NAME1", "Dealer " + kunnr, "STCD3", "GST-" + kunnr, "ERDAT", "2025011" + (i + 1), "AEDAT", i == 0 ? "00000000" : "");
                     AddRow(f.GetTable("DEALERDISCOUNTS"), "KUNNR", kunnr, "PRICGRP", "PG-" + kunnr, "DESCRIPTION", "Parts", "DISCOUNT", "7.5", "SEGMENT", "S1");
                 }
             });
@@ -184,6 +184,7 @@ namespace SAPMigrator.Tests
             Assert.Equal("Dealer D2", dealers[1].CompanyName);
             Assert.Equal("GST-D1", dealers[0].GSTNumber);
             Assert.Equal(new DateTime(2025, 1, 12), dealers[1].CustomerCreationDate);
+            Assert.Equal(new[] { DateTime.MinValue, DateTime.MinValue }, dealers.Select(d => d.LastCustomerChangesDate));
             DealerDiscounts discount = Assert.Single(dealers[1].Discounts);
             Assert.Equal(new object[] { "D2", "PG-D2", "Parts", 7.5f, "S1" },
                 new object[] { discount.CustomerCode, discount.PriceGroup, discount.Description, discount.Discount, discount.Segment });

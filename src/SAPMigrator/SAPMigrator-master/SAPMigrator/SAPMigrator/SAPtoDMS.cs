@@ -202,7 +202,7 @@ namespace SAPMigrator
                     it_header[i].SetValue("BUDAT", DateTime.Now.ToString("yyyyMMdd"));
                     it_header[i].SetValue("WERKS", rejectionOrderDetails[i].Plant);
                     it_header[i].SetValue("BELNR", rejectionOrderDetails[i].DocumentNumber);
-                    it_header[i].SetValue("REJNO", rejectionOrderDetails[i].BillingDocument);
+                    it_header[i].SetValue("VBELN", rejectionOrderDetails[i].BillingDocument);
                     it_header[i].SetValue("PONUM", rejectionOrderDetails[i].PONum);
                     it_header[i].SetValue("REGIO", rejectionOrderDetails[i].Region);
                     it_header[i].SetValue("LZONE", rejectionOrderDetails[i].TransportZone);
