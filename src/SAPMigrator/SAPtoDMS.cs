@@ -20,9 +20,6 @@ namespace SAPMigrator
         #region PushCollection
         public string PushCollection(CollectionHead[] collectionHead, CollectionItem[] collectionItem)
         {
-            List<CollectionHead> saveCollectionHeadList = new List<CollectionHead>();
-            List<CollectionItem> saveCollectionItemList = new List<CollectionItem>();
-
             RfcDestination rfcDestination = ConnectSAP();
 
             string returnval = "OK";
@@ -104,8 +101,6 @@ namespace SAPMigrator
         #region Push Sales Order            
         public string PushSO(SalesOrderDetails[] salesOrderDetails, string stateName)
         {
-            List<SalesOrderDetails> saveSalesOrderList = new List<SalesOrderDetails>();
-
             #region SAP Connection
             RfcDestination rfcDestination = ConnectSAP();
             #endregion
@@ -182,8 +177,6 @@ namespace SAPMigrator
         #region Push Rejection       
         public string PushRejection(RejectionOrderDetails[] rejectionOrderDetails)
         {
-            List<RejectionOrderDetails> saveRejectionOrderDetails = new List<RejectionOrderDetails>();
-
             #region SAP Connection
             RfcDestination rfcDestination = ConnectSAP();
             #endregion
@@ -255,7 +248,6 @@ namespace SAPMigrator
         public DealerInfo[] GetCustomersModified(string fromDate, string fromTime)
         {
             RfcDestination rfcDestination = ConnectSAP();
-            List<CustomerChangeInfo> customers = new List<CustomerChangeInfo>();
             List<DealerInfo> dealerInfos = new List<DealerInfo>();
 
             try
@@ -381,7 +373,6 @@ namespace SAPMigrator
         public InvoiceDetail[] GetInvoicesModified(string fromDate, string fromTime, string tillDate, string tillTime)
         {
             RfcDestination rfcDestination = ConnectSAP();
-            List<CustomerChangeInfo> customers = new List<CustomerChangeInfo>();
             List<InvoiceDetail> invoiceList = new List<InvoiceDetail>();
 
             try
@@ -624,7 +615,6 @@ namespace SAPMigrator
         public PartInfo[] GetPartsModified(string fromDate, string fromTime)
         {
             RfcDestination rfcDestination = ConnectSAP();
-            List<PartChangeInfo> parts = new List<PartChangeInfo>();
             List<PartInfo> partInfos = new List<PartInfo>();
 
             try
