@@ -129,7 +129,6 @@ namespace SAPMigrator
             this._cashMgmtAcc = cashMgmtAcc;
             this._organization = organization;
             this._target = target;
-            this._target = target;
             this._billingAddress = billingAddress;
             this._discounts = discountInfo;
             this._abcClassification = abcClassification;

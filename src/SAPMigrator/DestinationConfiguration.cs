@@ -27,7 +27,7 @@ namespace SAPMigrator
             passWd = ConfigurationManager.AppSettings["sap_Password"].ToString();
             sFullatUrl = ConfigurationManager.AppSettings["AppServerHost"].ToString();
             sRouter = ConfigurationManager.AppSettings["SAPRouter"].ToString();
-            sSystemID = ConfigurationManager.AppSettings["SystemID"].ToString(); ;
+            sSystemID = ConfigurationManager.AppSettings["SystemID"].ToString();
             sUser = ConfigurationManager.AppSettings["User"].ToString();
 
             RfcConfigParameters parms = new RfcConfigParameters();

@@ -728,9 +728,9 @@ namespace SAPMigrator
                         for (int i = 0; i < table2.Count; i++)
                         {
                             dealerDiscounts.Add(new DealerDiscounts());
-                            dealerDiscounts[i].Description = (table2[i].GetString("DESCRIPTION")); ;
-                            dealerDiscounts[i].PriceGroup = (table2[i].GetString("PRICGRP")); ;
-                            dealerDiscounts[i].Discount = (table2[i].GetFloat("DISCOUNT")); ;
+                            dealerDiscounts[i].Description = table2[i].GetString("DESCRIPTION");
+                            dealerDiscounts[i].PriceGroup = table2[i].GetString("PRICGRP");
+                            dealerDiscounts[i].Discount = table2[i].GetFloat("DISCOUNT");
                         }
 
                         dealers.Add(new DealerInfo(table1[0].GetString("VKORG"),
