@@ -576,15 +576,15 @@ namespace SAPMigrator
                 RfcSessionManager.BeginContext(rfcDestination);
 
                 #region Calling Stock Function to get Stock
-                IRfcFunction zFunction9 = rfcDestination.Repository.CreateFunction("ZGETMATSTOCK");
-                IRfcTable materials = zFunction9.GetTable("MATERIALS");
+                IRfcFunction zFunction1 = rfcDestination.Repository.CreateFunction("ZGETMATSTOCK");
+                IRfcTable materials = zFunction1.GetTable("MATERIALS");
                 for (int i = 0; i < materialNumbers.Length; i++)
                 {
                     materials.Append();
                     materials[i].SetValue("MATNR", materialNumbers[i]);
                 }
-                zFunction9.Invoke(rfcDestination);
-                IRfcTable stockFromSAP = zFunction9.GetTable("STOCKS");
+                zFunction1.Invoke(rfcDestination);
+                IRfcTable stockFromSAP = zFunction1.GetTable("STOCKS");
 
                 #endregion
 
